@@ -108,7 +108,7 @@ public class LoadMusic : MonoBehaviour
 		while (clip.isReadyToPlay == false)
 			yield return null;
 		clip = www.GetAudioClip(false);
-		string[] parts = path.Split(new char[] { '\\' });
+		string[] parts = path.Split(new char[] { '\\', '/' });
 		clip.name = parts[parts.Length - 1];
 		audioClips.Add(clip);
 		Count++;
