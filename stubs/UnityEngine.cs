@@ -64,18 +64,22 @@ namespace UnityEngine
 
 	public class WWW
 	{
-		string file;
-		public WWW(string url) => file = new Uri(url).LocalPath;
-		public AudioClip audioClip => GetAudioClip(true);
+		public AudioClip audioClip = new AudioClip();
 
-		public AudioClip GetAudioClip(bool threeD)
+		public WWW(string url)
 		{
+			string file = new Uri(url).LocalPath;
 			if (file.EndsWith("ogg"))
 				using (NVorbis.VorbisReader reader = new NVorbis.VorbisReader(file))
-					return new AudioClip { length = (float)reader.TotalTime.TotalSeconds };
-			byte[] wav = System.IO.File.ReadAllBytes(file);
-			return new AudioClip { length = (wav.Length - 44f) / BitConverter.ToInt32(wav, 28) };
+					audioClip.length = (float)reader.TotalTime.TotalSeconds;
+			else
+			{
+				byte[] wav = System.IO.File.ReadAllBytes(file);
+				audioClip.length = (wav.Length - 44f) / BitConverter.ToInt32(wav, 28);
+			}
 		}
+
+		public AudioClip GetAudioClip(bool threeD) => audioClip;
 	}
 
 	public static class Microphone
