@@ -27,7 +27,7 @@ public static class Program
 	{
 		LoadMusic music = StartMusic();
 		Console.WriteLine("Songs: " + music.Count);
-		Console.WriteLine("Microphone playing: " + StartMicrophone().isPlaying);
+		StartMicrophone();
 		string shown = null;
 		while (true)
 		{

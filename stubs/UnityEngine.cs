@@ -19,7 +19,7 @@ namespace UnityEngine
 
 	public class GameObject
 	{
-		internal List<Component> components = new List<Component>();
+		internal List<Component> components = new();
 
 		public Component AddComponent(Type type)
 		{
@@ -85,13 +85,15 @@ namespace UnityEngine
 	public static class Microphone
 	{
 		static int position;
+		public static string[] devices = { "Microphone" };
 		public static AudioClip Start(string device, bool loop, int lengthSec, int frequency)
 		{
 			position = 0;
-			return new AudioClip { length = lengthSec };
+			return new AudioClip();
 		}
 
-		public static int GetPosition(string device) => position++;
+		public static bool IsRecording(string device) => devices.Length > 0;
+		public static int GetPosition(string device) => IsRecording(device) ? position++ : 0;
 	}
 }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -34,5 +35,7 @@ public class ScriptTests
 	{
 		AudioSource source = Program.StartMicrophone();
 		Assert.True(source.loop && source.isPlaying);
+		Microphone.devices = [];
+		Assert.True(Task.Run(Program.StartMicrophone).Wait(5000));
 	}
 }

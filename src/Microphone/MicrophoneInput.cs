@@ -13,7 +13,7 @@ public class MicrophoneInput : MonoBehaviour
 		AudioSource y = (AudioSource)GetComponent(typeof(AudioSource));
 		y.clip = Microphone.Start(null, true, 1, 22050);
 		y.loop = true;
-		while (Microphone.GetPosition(null) <= 0)
+		while (Microphone.IsRecording(null) && Microphone.GetPosition(null) <= 0)
 		{
 			y.Play();
 		}
