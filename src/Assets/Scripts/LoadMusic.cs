@@ -80,7 +80,7 @@ public class LoadMusic : MonoBehaviour
 
 		files = info.GetFiles();
 
-		for (int i = 0, length2 = files.Length; i < length2; i++)
+		for (int i = 0; i < files.Length; i++)
 		{
 			string extension = Path.GetExtension(files[i].FullName);
 			if (ValidType(extension))
@@ -90,11 +90,9 @@ public class LoadMusic : MonoBehaviour
 
 	public virtual bool ValidType(string extension)
 	{
-		string[] types = fileTypes;
-
-		for (int i = 0; i < types.Length; i++)
+		for (int i = 0; i < fileTypes.Length; i++)
 		{
-			if (extension.IndexOf(types[i]) > -1)
+			if (extension.IndexOf(fileTypes[i]) > -1)
 				return true;
 		}
 
