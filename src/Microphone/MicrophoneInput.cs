@@ -10,12 +10,12 @@ public class MicrophoneInput : MonoBehaviour
 
 	public virtual void Start()
 	{
-		AudioSource y = (AudioSource)GetComponent(typeof(AudioSource));
-		y.clip = Microphone.Start(null, true, 1, 22050);
-		y.loop = true;
+		AudioSource audioSource = (AudioSource)GetComponent(typeof(AudioSource));
+		audioSource.clip = Microphone.Start(null, true, 1, 22050);
+		audioSource.loop = true;
 		while (Microphone.IsRecording(null) && Microphone.GetPosition(null) <= 0)
 		{
-			y.Play();
+			audioSource.Play();
 		}
 	}
 
