@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class MicrophoneInput : MonoBehaviour
 {
-	public MicrophoneInput()
-	{
-	}
-
 	public virtual void Start()
 	{
 		AudioSource audioSource = (AudioSource)GetComponent(typeof(AudioSource));
